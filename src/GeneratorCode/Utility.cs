@@ -18,7 +18,7 @@ namespace GeneratorCode
         {
             int length = model.EndIndex - model.StartIndex + 1;
 
-            string  startIndex = startNumber  != 0 ?  string.Format("currentNumber + {1} ", startNumber,model.StartIndex) : model.StartIndex.ToString()  ;
+            string  startIndex = startNumber  != 0 ?  string.Format("currentNumber + {0} ", model.StartIndex) : model.StartIndex.ToString()  ;
 
             switch (model.DataType.ToLower())
             {
